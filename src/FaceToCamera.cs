@@ -1,0 +1,27 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class FaceToCamera : MonoBehaviour
+{
+    public Camera target;
+
+    public FaceToCamera()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Falls back to the main camera whenever no camera is set.
+        if (target == null)
+            target = Camera.main;
+        // Points the object's forward axis away from the camera, as LookRotation is given the
+        // negated offset.
+        Vector3 vector3 = target.transform.position - ((Component)this).transform.position;
+        ((Component)this).transform.rotation = Quaternion.LookRotation(-vector3);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

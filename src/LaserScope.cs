@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Component with no per-frame hooks; only the empty Main entry point is defined.
+/// </summary>
+[System.Serializable]
+public class LaserScope : MonoBehaviour
+{
+    public LaserScope()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}
