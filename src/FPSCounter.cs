@@ -29,6 +29,8 @@ public class FPSCounter : MonoBehaviour
 
     public virtual void Update()
     {
+        if (UnityEngine.Time.deltaTime == 0)
+            return;
         this.timeleft -= UnityEngine.Time.deltaTime;
         // Adds this frame's rate scaled by timeScale; the readout is the mean of these per-frame
         // rates, not frames divided by elapsed time.

@@ -6,6 +6,7 @@ public class music : MonoBehaviour
 {
     public AudioClip SoundClip;
     private AudioSource SoundSource;
+    private static music instance;
 
     public music()
     {
@@ -13,6 +14,9 @@ public class music : MonoBehaviour
 
     public virtual void Awake()
     {
+        if ((bool)music.instance)
+            return;
+        music.instance = this;
         // Kept across scene loads so the looping music is not cut on scene change.
         UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)this).gameObject);
         this.SoundSource = ((Component)this).gameObject.AddComponent(typeof(AudioSource)) as AudioSource;

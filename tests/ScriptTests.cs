@@ -71,5 +71,8 @@ public class ScriptTests
         Assert.Same(m.SoundClip, source.clip);
         Assert.True(source.isPlaying);
         Assert.Contains(m.gameObject, Object.kept);
+        var again = Make<music>();
+        again.Awake();
+        Assert.DoesNotContain(again.gameObject, Object.kept);
     }
 }
