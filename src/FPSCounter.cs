@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 
 [System.Serializable]
@@ -40,7 +39,7 @@ public class FPSCounter : MonoBehaviour
         // zero and still ends it.
         if (this.timeleft > 0)
             return;
-        ((UnityEngine.Component)this).guiText.text = RuntimeServices.op_Addition(string.Empty, (object)(this.accum / this.frames).ToString("f2"));
+        this.guiText.text = (this.accum / this.frames).ToString("f2");
         this.timeleft = this.updateInterval;
         this.accum = 0.0f;
         this.frames = 0;
