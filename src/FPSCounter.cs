@@ -17,10 +17,10 @@ public class FPSCounter : MonoBehaviour
     public virtual void Start()
     {
         // Disables itself without a GUIText so Update never writes to a missing component.
-        if (!(bool)((UnityEngine.Object)this.guiText))
+        if (!this.guiText)
         {
-            UnityEngine.MonoBehaviour.print((object)"FramesPerSecond needs a GUIText component!");
-            ((UnityEngine.Behaviour)this).enabled = false;
+            print("FramesPerSecond needs a GUIText component!");
+            this.enabled = false;
         }
         else
             this.timeleft = this.updateInterval;

@@ -17,8 +17,8 @@ public class FaceToCamera : MonoBehaviour
             target = Camera.main;
         // Points the object's forward axis away from the camera, as LookRotation is given the
         // negated offset.
-        Vector3 vector3 = target.transform.position - ((Component)this).transform.position;
-        ((Component)this).transform.rotation = Quaternion.LookRotation(-vector3);
+        Vector3 offset = target.transform.position - transform.position;
+        transform.rotation = Quaternion.LookRotation(-offset);
     }
 
     public virtual void Main()

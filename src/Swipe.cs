@@ -16,16 +16,16 @@ public class Swipe : MonoBehaviour
         Touch[] touches = Input.touches;
         for (int length = touches.Length; index < length; ++index)
         {
-            Ray ray = Camera.main.ScreenPointToRay((Vector3)((Touch)touches[index]).position);
+            Ray ray = Camera.main.ScreenPointToRay(touches[index].position);
             RaycastHit hitInfo = new RaycastHit();
             // Only moving touches whose ray hits a collider tagged "Levels" within 50 units drag
             // the object.
-            if (Physics.Raycast(ray, out hitInfo, 50f) && ((Component)hitInfo.collider).tag == "Levels" && ((Touch)touches[index]).phase == TouchPhase.Moved)
+            if (Physics.Raycast(ray, out hitInfo, 50f) && hitInfo.collider.tag == "Levels" && touches[index].phase == TouchPhase.Moved)
             {
                 // Depth of the world origin in camera space; the object is placed half a unit
                 // nearer the camera than that depth, under the finger.
-                Vector3 vector3 = ((Component)Camera.main).transform.InverseTransformPoint(0.0f, 0.0f, 0.0f);
-                this.@object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3((float)((Touch)touches[index]).position.x, (float)((Touch)touches[index]).position.y, vector3.z - 0.5f));
+                Vector3 origin = Camera.main.transform.InverseTransformPoint(0.0f, 0.0f, 0.0f);
+                this.@object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touches[index].position.x, touches[index].position.y, origin.z - 0.5f));
             }
         }
     }

@@ -14,12 +14,12 @@ public class music : MonoBehaviour
 
     public virtual void Awake()
     {
-        if ((bool)music.instance)
+        if (music.instance)
             return;
         music.instance = this;
         // Kept across scene loads so the looping music is not cut on scene change.
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)this).gameObject);
-        this.SoundSource = ((Component)this).gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
+        DontDestroyOnLoad(this.gameObject);
+        this.SoundSource = this.gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
         // Playback starts only through the explicit Play after the clip is set.
         this.SoundSource.playOnAwake = false;
         this.SoundSource.rolloffMode = AudioRolloffMode.Logarithmic;
